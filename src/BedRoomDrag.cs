@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using System.Linq;
 
 //Draggable Script to Drag Objects in Bedroom scene
