@@ -24,7 +24,9 @@ public class tk2dSprite : MonoBehaviour
 }
 
 /// <summary>
-/// A click sends messageName to targetObject, only while the button is enabled.
+/// A click on an enabled button sends messageName to targetObject once the next frame's scripts
+/// have run their Update, as a button that plays its press first does: a level's button handler
+/// that resets the statics its scripts poll in Update (nextLevel, home, replay) relies on that.
 /// </summary>
 public class tk2dButton : MonoBehaviour
 {
@@ -34,6 +36,11 @@ public class tk2dButton : MonoBehaviour
 	void OnMouseUpAsButton ()
 	{
 		if (enabled && targetObject != null && !string.IsNullOrEmpty (messageName))
-			targetObject.SendMessage (messageName);
+			Invoke ("Send", 0f);
+	}
+
+	void Send ()
+	{
+		targetObject.SendMessage (messageName);
 	}
 }
