@@ -861,9 +861,7 @@ public class BedRoomDrag : MonoBehaviour {
 			{
 				Destroy(gameObject.GetComponent<BedRoomDrag>());
 				gameObject.transform.localPosition = new Vector2(0.55f,-0.99f);
-				// sock2 tweens to its own current position, not to a separate slot marker as the
-				// other items do.
-				iTween.MoveTo(gameObject,iTween.Hash("x",GameObject.Find("sock2").transform.localPosition.x,"y",GameObject.Find("sock2").transform.localPosition.y,"time",1f,"islocal",true,"easetype",iTween.EaseType.spring,"oncomplete","","oncompleteTarget",gameObject));
+				iTween.MoveTo(gameObject,iTween.Hash("x",GameObject.Find("sock22").transform.localPosition.x,"y",GameObject.Find("sock22").transform.localPosition.y,"time",1f,"islocal",true,"easetype",iTween.EaseType.spring,"oncomplete","","oncompleteTarget",gameObject));
 				GameObject.Find("indicator1").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,0f);
 				gameObject.GetComponent<tk2dSprite>().SortingOrder=4;
 				GameObject.Find("BedRoom_Scene").GetComponent<BedRoomScript>().Invoke("objCounterIncreament",2f);
