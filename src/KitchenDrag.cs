@@ -754,21 +754,6 @@ public class KitchenDrag : MonoBehaviour {
 			}
 		}
 
-		if(transform.name=="fork1")
-		{
-			if (GameObject.Find ("cabinet1").GetComponent<SpriteRenderer>().bounds.Contains (gameObject.transform.position)) {
-				Destroy (gameObject.GetComponent<KitchenDrag> ());
-				gameObject.transform.localPosition = new Vector2 (-2.99f, 1.42f);
-				gameObject.transform.localEulerAngles = new Vector3 (0f, 0f, 0f);
-				iTween.MoveTo (gameObject, iTween.Hash ("x", GameObject.Find ("fork11").transform.localPosition.x, "y",GameObject.Find ("fork11").transform.localPosition.y, "time", 1f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", this.gameObject));
-				GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-				gameObject.GetComponent<tk2dSprite>().SortingOrder = -4;
-				GameObject.Find ("Kitchen_Scene").GetComponent<KitchenScene> ().Invoke ("fortCounterIncreament", 2f);
-                AudioScript.instance.playMusic(200);
-				GameObject.Find ("Kitchen_Scene").GetComponent<KitchenScene> ().particle ();
-			}
-		}
-
 		if(transform.name=="fork2")
 		{
 			if (GameObject.Find ("cabinet1").GetComponent<SpriteRenderer>().bounds.Contains (gameObject.transform.position)) {
@@ -794,6 +779,7 @@ public class KitchenDrag : MonoBehaviour {
 				iTween.MoveTo (gameObject, iTween.Hash ("x", GameObject.Find ("fork33").transform.localPosition.x, "y",GameObject.Find ("fork33").transform.localPosition.y, "time", 1f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", this.gameObject));
 				GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 				gameObject.GetComponent<tk2dSprite>().SortingOrder = -4;
+				GameObject.Find ("Kitchen_Scene").GetComponent<KitchenScene> ().Invoke ("fortCounterIncreament", 2f);
                 AudioScript.instance.playMusic(200);
 				GameObject.Find ("Kitchen_Scene").GetComponent<KitchenScene> ().particle ();
 			}
@@ -890,7 +876,7 @@ public class KitchenDrag : MonoBehaviour {
 						GameObject.Find ("plate2").AddComponent<ScaleBtnEffect> ();
 						GameObject.Find ("plate3").AddComponent<KitchenDrag> ();
 						GameObject.Find ("plate3").AddComponent<ScaleBtnEffect> ();
-                        AudioScript.instance.playMusic(-19);
+                        AudioScript.instance.playMusic(-20);
 						AudioScript.instance.playMusic (200);
 						GameObject.Find ("Kitchen_Scene").GetComponent<KitchenScene> ().particle ();
 						GameObject.Find ("MudStain8").GetComponent<BoxCollider> ().enabled = false;

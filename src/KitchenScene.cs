@@ -205,7 +205,7 @@ public class KitchenScene : MonoBehaviour
     void soapActive1()
     {
         iTween.Stop(GameObject.Find("soapButton1"));
-        GameObject.Find("pipe").GetComponent<tk2dButton>().enabled = false;
+        GameObject.Find("soapButton1").GetComponent<tk2dButton>().enabled = false;
         GameObject.Find("soap1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
         GameObject.Find("liquid1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 1f);
         AudioScript.instance.playMusic(200);
@@ -279,7 +279,7 @@ public class KitchenScene : MonoBehaviour
             "time", 1f,
             "islocal", true,
             "easetype", iTween.EaseType.spring,
-            "oncomplete", "addDragToRubbingcloth",
+            "oncomplete", "",
             "oncompleteTarget", this.gameObject));
         GameObject.Find("indicator61").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
         PlatesCounter++;
@@ -296,7 +296,7 @@ public class KitchenScene : MonoBehaviour
             "time", 1f,
             "islocal", true,
             "easetype", iTween.EaseType.spring,
-            "oncomplete", "addDragToRubbingcloth",
+            "oncomplete", "",
             "oncompleteTarget", this.gameObject));
         GameObject.Find("indicator60").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
         PlatesCounter++;

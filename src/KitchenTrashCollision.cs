@@ -32,7 +32,7 @@ public class KitchenTrashCollision : MonoBehaviour {
             other.gameObject.GetComponent<BoxCollider>().enabled = false;
             iTween.MoveTo(other.gameObject, iTween.Hash("x", 0f, "y", -0.33f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompleteTarget", this.gameObject));
             // Removing the drag component keeps the player from pulling the trash back out.
-            Destroy(other.gameObject.GetComponent<BedRoomDrag>());
+            Destroy(other.gameObject.GetComponent<KitchenDrag>());
             GameObject.Find("indicator1").GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f, 0f);
             AudioScript.instance.playMusic(200);
             GameObject.Find("Kitchen_Scene").GetComponent<KitchenScene>().particle();
