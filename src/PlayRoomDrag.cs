@@ -926,9 +926,7 @@ public class PlayRoomDrag : MonoBehaviour
                             gameObject.transform.localEulerAngles = new Vector3(0, 0, 0);
                             Destroy(gameObject.GetComponent<PlayRoomDrag>());
                             iTween.MoveTo(gameObject, iTween.Hash("x", GameObject.Find("toy551").transform.localPosition.x, "y", GameObject.Find("toy551").transform.localPosition.y, "time", 1f, "Islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
-                            // Here the object hidden is toy55, not the ghost toy551 that the press
-                            // showed.
-                            GameObject.Find("toy55").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+                            GameObject.Find("toy551").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                             gameObject.GetComponent<tk2dSprite>().SortingOrder = 11;
                             GameObject.Find("PlayRoom").GetComponent<PlayRoomScript>().Invoke("objCounterIncreament", 2);
                             GameObject.Find("PlayRoom").GetComponent<PlayRoomScript>().particle();
