@@ -60,12 +60,8 @@ public class BedRoomTests
 		// four pieces in the bin hand on to the rubbing cloth 2 s later
 		foreach (GameObject piece in trash)
 		{
-			Play.Press (piece);
-			Play.DragTo (piece, bin.transform.position);
-			Play.Touch (bin, piece);
-			Engine.Step (Play.Frame);
+			Play.Throw (piece, bin);
 			Assert.Null (piece.GetComponent<BedRoomDrag> ());
-			Play.Release (piece);
 		}
 		Assert.Equal (5, bin.transform.childCount);
 		Play.Wait (1.9f);
@@ -74,15 +70,15 @@ public class BedRoomTests
 		Assert.NotNull (cloth.GetComponent<BedRoomDrag> ());
 
 		// mud stains, then puddles, open the two upper doors, which bring the broom back
-		Sweep (cloth, "MudStain1", "MudStain2", "MudStain3", "MudStain4", "MudStain5", "MudStain6");
+		Play.Sweep<BedRoomDrag> (cloth, "MudStain1", "MudStain2", "MudStain3", "MudStain4", "MudStain5", "MudStain6");
 		Play.Wait (1.1f);
-		Sweep (mop, "water1", "water2");
+		Play.Sweep<BedRoomDrag> (mop, "water1", "water2");
 		Play.Click (Find ("close door left side"));
 		Play.Click (Find ("close door right side"));
 		Play.Wait (1.1f);
-		Sweep (broom, "spiderWeb3");
+		Play.Sweep<BedRoomDrag> (broom, "spiderWeb3");
 		Play.Wait (2.1f);
-		Sweep (cloth, "MudStain8");
+		Play.Sweep<BedRoomDrag> (cloth, "MudStain8");
 
 		// clothes into the upper closet open the lower right door, whose germs the spray clears
 		for (int i = 1; i <= 4; i++)
@@ -105,9 +101,9 @@ public class BedRoomTests
 		}
 		Assert.Equal (0f, Find ("germ1").GetComponent<SpriteRenderer> ().color.a);
 		Play.Wait (2.1f);
-		Sweep (broom, "spiderWeb2");
+		Play.Sweep<BedRoomDrag> (broom, "spiderWeb2");
 		Play.Wait (2.1f);
-		Sweep (cloth, "MudStain7");
+		Play.Sweep<BedRoomDrag> (cloth, "MudStain7");
 
 		// shoes and socks into the lower right closet, sock2 to its slot sock22
 		foreach (string item in new[] { "Polish", "ShoeBrush", "shoes1", "shoes2", "sock1", "sock2" })
@@ -142,19 +138,5 @@ public class BedRoomTests
 		again.gameObject.SendMessage ("nextLevel");
 		Engine.Step (Play.Frame);
 		Assert.Equal (2, PlayerPrefs.GetInt ("Levels"));
-	}
-
-	/// <summary>
-	/// Picks the tool up, once it is draggable, rubs each target clear and lets it go.
-	/// </summary>
-	static void Sweep (GameObject tool, params string[] targets)
-	{
-		Assert.NotNull (tool.GetComponent<BedRoomDrag> ());
-		Engine.Step (Play.Frame);
-		Play.Press (tool);
-		foreach (string target in targets)
-			Play.Rub (tool, Find (target));
-		Assert.Null (tool.GetComponent<BedRoomDrag> ());
-		Play.Release (tool);
 	}
 }

@@ -48,21 +48,17 @@ public class KitchenTests
 		Play.Wait (0.9f);
 		Assert.Null (broom.GetComponent<KitchenDrag> ());
 		Play.Wait (0.2f);
-		Sweep (broom, "spiderWeb0", "spiderWeb1");
+		Play.Sweep<KitchenDrag> (broom, "spiderWeb0", "spiderWeb1");
 		foreach (GameObject piece in trash)
 		{
-			Play.Press (piece);
-			Play.DragTo (piece, bin.transform.position);
-			Play.Touch (bin, piece);
-			Engine.Step (Play.Frame);
-			Play.Release (piece);
+			Play.Throw (piece, bin);
 			Assert.Same (bin.transform, piece.transform.parent);
 			Assert.Null (piece.GetComponent<KitchenDrag> ());
 		}
 		Play.Wait (2.1f);
-		Sweep (cloth, "MudStain1", "MudStain2", "MudStain3", "MudStain4", "MudStain5", "MudStain6");
+		Play.Sweep<KitchenDrag> (cloth, "MudStain1", "MudStain2", "MudStain3", "MudStain4", "MudStain5", "MudStain6");
 		Play.Wait (1.1f);
-		Sweep (Find ("mop"), "water1", "water2");
+		Play.Sweep<KitchenDrag> (Find ("mop"), "water1", "water2");
 
 		// sink: sponge and soap, then the dust, the tap and the stove
 		Play.Click (Find ("sinkButton"));
@@ -71,7 +67,7 @@ public class KitchenTests
 		Play.Click (Find ("soapButton"));
 		Play.Drop (Find ("soap"), Find ("sponge").transform.position);
 		Play.Wait (4.1f);
-		Sweep (Find ("sponge"), "Dust1");
+		Play.Sweep<KitchenDrag> (Find ("sponge"), "Dust1");
 		Play.Click (Find ("pipe"));
 		Play.Wait (6.1f);
 		Play.Click (Find ("StoveButton"));
@@ -81,16 +77,16 @@ public class KitchenTests
 		Assert.False (Find ("soapButton1").GetComponent<tk2dButton> ().enabled);
 		Play.Drop (Find ("soap1"), Find ("sponge1").transform.position);
 		Play.Wait (4.1f);
-		Sweep (Find ("sponge1"), "stain1");
+		Play.Sweep<KitchenDrag> (Find ("sponge1"), "stain1");
 		Play.Wait (2.1f);
-		Sweep (Find ("welder"), "stove1", "stove2", "stove3", "stove4");
+		Play.Sweep<KitchenDrag> (Find ("welder"), "stove1", "stove2", "stove3", "stove4");
 
 		// the fork cabinet brings the broom and the cloth back; eight forks and spoons open cabinet2
 		Play.Click (Find ("cabinet1"));
 		Play.Wait (1.1f);
-		Sweep (broom, "spiderWeb2");
+		Play.Sweep<KitchenDrag> (broom, "spiderWeb2");
 		Play.Wait (2.1f);
-		Sweep (cloth, "MudStain7");
+		Play.Sweep<KitchenDrag> (cloth, "MudStain7");
 		string[] cutlery = { "fork1", "fork2", "fork3", "fork4", "spoon1", "spoon2", "spoon3", "spoon4" };
 		foreach (string item in cutlery)
 		{
@@ -109,7 +105,7 @@ public class KitchenTests
 		Play.Touch (Find ("MudStain8"), cloth);
 		AudioSource clothSound = System.Array.Find (audio.gameObject.GetComponents<AudioSource> (), a => a.clip == audio.clothSound);
 		Assert.True (clothSound.isPlaying);
-		Sweep (cloth, "MudStain8");
+		Play.Sweep<KitchenDrag> (cloth, "MudStain8");
 		Assert.False (clothSound.isPlaying);
 		Play.Drop (Find ("plate2"), Find ("cabinet2").transform.position);
 		Play.Wait (2.1f);
@@ -140,9 +136,9 @@ public class KitchenTests
 		Assert.Equal (3.2f, camera.orthographicSize, 3);
 		Play.Click (Find ("caninet4"));
 		Play.Wait (1.1f);
-		Sweep (Find ("Spray"), "bug1");
+		Play.Sweep<KitchenDrag> (Find ("Spray"), "bug1");
 		Play.Wait (2.1f);
-		Sweep (cloth, "MudStain9");
+		Play.Sweep<KitchenDrag> (cloth, "MudStain9");
 		for (int i = 1; i <= 4; i++)
 			Play.Drop (Find ("Dish" + i), Find ("caninet4").transform.position);
 		Play.Wait (3.1f);
@@ -155,19 +151,5 @@ public class KitchenTests
 		Assert.True (KitchenScene.forkCounter == 0 && KitchenScene.PlatesCounter == 0 && KitchenScene.DishCounter == 0);
 		Assert.True (KitchenDrag.dragCounter == 1 && KitchenTrashCollision.isChild && KitchenDrag.check1 == 0);
 		Assert.Equal ("1_Selection", SceneManager.GetActiveScene ().name);
-	}
-
-	/// <summary>
-	/// Picks the tool up, once it is draggable, rubs each target clear and lets it go.
-	/// </summary>
-	static void Sweep (GameObject tool, params string[] targets)
-	{
-		Assert.NotNull (tool.GetComponent<KitchenDrag> ());
-		Engine.Step (Play.Frame);
-		Play.Press (tool);
-		foreach (string target in targets)
-			Play.Rub (tool, Find (target));
-		Assert.Null (tool.GetComponent<KitchenDrag> ());
-		Play.Release (tool);
 	}
 }

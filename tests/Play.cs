@@ -155,6 +155,33 @@ static class Play
 	}
 
 	/// <summary>
+	/// Picks the tool up, once its drag script T is on it, rubs each target clear, checks that the
+	/// stage took the script away, and lets the tool go.
+	/// </summary>
+	public static void Sweep<T> (GameObject tool, params string[] targets) where T : class
+	{
+		Assert.NotNull (tool.GetComponent<T> ());
+		Engine.Step (Frame);
+		Press (tool);
+		foreach (string target in targets)
+			Rub (tool, Find (target));
+		Assert.Null (tool.GetComponent<T> ());
+		Release (tool);
+	}
+
+	/// <summary>
+	/// Drags the piece onto the box, where the engine reports the trigger contact, and lets go.
+	/// </summary>
+	public static void Throw (GameObject piece, GameObject box)
+	{
+		Press (piece);
+		DragTo (piece, box.transform.position);
+		Touch (box, piece);
+		Engine.Step (Frame);
+		Release (piece);
+	}
+
+	/// <summary>
 	/// The engine reports a trigger contact to both objects.
 	/// </summary>
 	public static void Touch (GameObject a, GameObject b)

@@ -47,23 +47,25 @@ public class PlayRoomTests
 
 		// the three toys in the toy box bring the broom; the webs free the trash
 		foreach (GameObject toy in toys)
-			Throw (toy, box);
+			Play.Throw (toy, box);
+		Assert.Equal (4, box.transform.childCount);
 		Play.Wait (2.6f);
-		Sweep (broom, "spiderWeb0", "spiderWeb1");
+		Play.Sweep<PlayRoomDrag> (broom, "spiderWeb0", "spiderWeb1");
 
 		// the four pieces in the bin bring the rubbing cloth 2 s later
 		foreach (GameObject piece in trash)
 		{
-			Throw (piece, bin);
+			Play.Throw (piece, bin);
+			Assert.Same (bin.transform, piece.transform.parent);
 			Assert.Null (piece.GetComponent<PlayRoomDrag> ());
 		}
 		Play.Wait (1.9f);
 		Assert.Null (cloth.GetComponent<PlayRoomDrag> ());
 		Play.Wait (0.2f);
 		Assert.Equal (1f, Find ("bar1").GetComponent<SpriteRenderer> ().color.a);
-		Sweep (cloth, "MudStain1", "MudStain2", "MudStain3", "MudStain4", "MudStain5", "MudStain6");
+		Play.Sweep<PlayRoomDrag> (cloth, "MudStain1", "MudStain2", "MudStain3", "MudStain4", "MudStain5", "MudStain6");
 		Play.Wait (1.1f);
-		Sweep (Find ("mop"), "water1", "water2");
+		Play.Sweep<PlayRoomDrag> (Find ("mop"), "water1", "water2");
 
 		// the three battery mini-games, in the order the arrow leads
 		Play.Click (Find ("toy4"));
@@ -112,20 +114,6 @@ public class PlayRoomTests
 	}
 
 	/// <summary>
-	/// Drags the piece into the box, where the engine reports the trigger contact.
-	/// </summary>
-	static void Throw (GameObject piece, GameObject box)
-	{
-		Engine.Step (Play.Frame);
-		Play.Press (piece);
-		Play.DragTo (piece, box.transform.position);
-		Play.Touch (box, piece);
-		Engine.Step (Play.Frame);
-		Play.Release (piece);
-		Assert.Same (box.transform, piece.transform.parent);
-	}
-
-	/// <summary>
 	/// Once the set's four cells have come in, drops each into the mini-game's slot zone.
 	/// </summary>
 	static void Cells (int set, Vector3 zone)
@@ -134,16 +122,5 @@ public class PlayRoomTests
 		for (int i = 1; i <= 4; i++)
 			Play.Drop (Find ("cell" + i + set), zone);
 		Play.Wait (2.1f);
-	}
-
-	static void Sweep (GameObject tool, params string[] targets)
-	{
-		Assert.NotNull (tool.GetComponent<PlayRoomDrag> ());
-		Engine.Step (Play.Frame);
-		Play.Press (tool);
-		foreach (string target in targets)
-			Play.Rub (tool, Find (target));
-		Assert.Null (tool.GetComponent<PlayRoomDrag> ());
-		Play.Release (tool);
 	}
 }
