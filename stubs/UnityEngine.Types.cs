@@ -113,7 +113,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
-		public static float time { get; internal set; }
+		internal static float time;
 	}
 
 	public static class Debug
@@ -220,7 +220,6 @@ namespace UnityEngine
 
 	public enum RigidbodyConstraints
 	{
-		None = 0,
 		FreezeAll = 126
 	}
 

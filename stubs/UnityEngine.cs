@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine's object model and frame loop (UnityEngine), written for this
-// project; it is not Unity. It holds only what src/ calls, doing the engine's real work: objects
-// found by name, components added and removed, Awake/Start/Update called, Invoke and coroutines
-// timed on frame time, messages sent by name. Engine.Step, which Unity has no counterpart for, plays
-// one frame of the engine's loop for the example and the tests.
+// project; it is not Unity. It holds what src/ calls, and what the example and the tests read back,
+// doing the engine's real work: objects found by name, components added and removed,
+// Awake/Start/Update called, Invoke and coroutines timed on frame time, messages sent by name.
+// Engine.Step, which Unity has no counterpart for, plays one frame of the engine's loop.
 using System;
 using System.Collections;
 using System.Collections.Generic;

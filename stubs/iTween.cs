@@ -16,7 +16,6 @@ public class iTween : MonoBehaviour
 
 	public enum LoopType
 	{
-		none,
 		pingPong
 	}
 
