@@ -126,7 +126,9 @@ public class BedRoomTests
 		Play.Wait (1.1f);
 		Assert.Equal (new Vector3 (2.93f, -2.47f, 0f), Find ("next-btn").transform.localPosition);
 
+		var log = Play.Listen ();
 		Play.Click (Find ("next-btn-button"));
+		Assert.Contains ("TsAdsManager.InitializeAdmobInterstitial", log.ToString ());
 		Assert.Equal (1, PlayerPrefs.GetInt ("Levels"));
 		Assert.True (BedRoomDrag.dragCounter == 1 && BedRoomScript.clothCounter == 0 && BedRoomScript.objCounter == 0);
 		Assert.True (TrashCollision.isChild && BedRoomDrag.check1 == 0 && BedRoomDrag.check10 == 0);
