@@ -80,10 +80,7 @@ public class iTween : MonoBehaviour
 	public static void Stop (GameObject target)
 	{
 		foreach (iTween tween in target.GetComponents<iTween> ())
-		{
-			tween.enabled = false;
-			Destroy (tween);
-		}
+			tween.End ();
 	}
 
 	static void Launch (GameObject target, Kind kind, Hashtable args)
@@ -108,15 +105,13 @@ public class iTween : MonoBehaviour
 		elapsed += Time.deltaTime;
 		if (!running)
 		{
-			if (elapsed < Number ("delay", 0f))
+			float delay = Number ("delay", 0f);
+			if (elapsed < delay)
 				return;
-			elapsed -= Number ("delay", 0f);
+			elapsed -= delay;
 			foreach (iTween other in gameObject.GetComponents<iTween> ())
 				if (other != this && other.running && other.kind == kind)
-				{
-					other.enabled = false;
-					Destroy (other);
-				}
+					other.End ();
 			running = true;
 			from = Read ();
 			string[] keys = kind == Kind.Color ? channels : axes;
@@ -139,11 +134,19 @@ public class iTween : MonoBehaviour
 			elapsed = 0f;
 			return;
 		}
-		enabled = false;
-		Destroy (this);
+		End ();
 		string message = args["oncomplete"] as string;
 		if (!string.IsNullOrEmpty (message))
 			((args["oncompleteTarget"] as GameObject) ?? gameObject).SendMessage (message);
+	}
+
+	/// <summary>
+	/// Stops at once and leaves the object at the end of the frame.
+	/// </summary>
+	void End ()
+	{
+		enabled = false;
+		Destroy (this);
 	}
 
 	static float Ease (EaseType type, float t)
