@@ -52,7 +52,6 @@ public class KitchenTests
 		foreach (GameObject piece in trash)
 		{
 			Play.Throw (piece, bin);
-			Assert.Same (bin.transform, piece.transform.parent);
 			Assert.Null (piece.GetComponent<KitchenDrag> ());
 		}
 		Play.Wait (2.1f);

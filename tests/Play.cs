@@ -170,7 +170,8 @@ static class Play
 	}
 
 	/// <summary>
-	/// Drags the piece onto the box, where the engine reports the trigger contact, and lets go.
+	/// Drags the piece onto the box, where the engine reports the trigger contact, lets go, and
+	/// checks that the box holds the piece.
 	/// </summary>
 	public static void Throw (GameObject piece, GameObject box)
 	{
@@ -179,6 +180,7 @@ static class Play
 		Touch (box, piece);
 		Engine.Step (Frame);
 		Release (piece);
+		Assert.Same (box.transform, piece.transform.parent);
 	}
 
 	/// <summary>

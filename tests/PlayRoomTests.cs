@@ -56,7 +56,6 @@ public class PlayRoomTests
 		foreach (GameObject piece in trash)
 		{
 			Play.Throw (piece, bin);
-			Assert.Same (bin.transform, piece.transform.parent);
 			Assert.Null (piece.GetComponent<PlayRoomDrag> ());
 		}
 		Play.Wait (1.9f);
