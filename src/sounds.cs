@@ -198,7 +198,7 @@ public class sounds : MonoBehaviour {
 	void OnTriggerExit(Collider other)
 	{
 		// spider 1 sound
-		if (this.gameObject.name =="spiderWeb1" || this.gameObject.name =="spiderWeb0" &&  other.gameObject.name == "broom" )
+		if ((this.gameObject.name =="spiderWeb1" || this.gameObject.name =="spiderWeb0") &&  other.gameObject.name == "broom" )
 		{
 			// sound cue of spider web 1 
 			print("spiderweb0 Sound");
@@ -237,7 +237,7 @@ public class sounds : MonoBehaviour {
 		
 		// Stop play mopping
 		
-		if (this.gameObject.name =="water1" || this.gameObject.name =="water2" &&   other.gameObject.name == "mop" )
+		if ((this.gameObject.name =="water1" || this.gameObject.name =="water2") &&   other.gameObject.name == "mop" )
 		{
 			// Mop exit plays -20, the same code the cloth and sponge exits use.
 			AudioScript.instance.playMusic(-20);	

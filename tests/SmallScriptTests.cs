@@ -14,8 +14,8 @@ public class SmallScriptTests
 		AudioSource[] sources = audio.gameObject.GetComponents<AudioSource> ();
 		AudioSource brush = Array.Find (sources, s => s.clip == audio.brushSound), cloth = Array.Find (sources, s => s.clip == audio.clothSound);
 		GameObject broom = Play.Make ("broom"), rag = Play.Make ("RubbingCloth");
-		GameObject web = Play.Make ("spiderWeb0"), stain = Play.Make ("MudStain3"), wall = Play.Make ("wall");
-		foreach (GameObject target in new[] { web, stain, wall })
+		GameObject web = Play.Make ("spiderWeb0"), stain = Play.Make ("MudStain3"), wall = Play.Make ("wall"), water = Play.Make ("water1");
+		foreach (GameObject target in new[] { web, stain, wall, water })
 			target.AddComponent<sounds> ();
 
 		Play.Touch (wall, broom);
@@ -27,6 +27,10 @@ public class SmallScriptTests
 		Assert.False (brush.isPlaying);
 		Play.Touch (stain, rag);
 		Assert.True (cloth.isPlaying);
+		water.SendMessage ("OnTriggerExit", rag.GetComponent<Collider> ());
+		Assert.True (cloth.isPlaying);
+		water.SendMessage ("OnTriggerExit", Play.Make ("mop").GetComponent<Collider> ());
+		Assert.False (cloth.isPlaying);
 
 		Play.Make (Play.Numbered ("Hit_0", 1, 4));
 		web.GetComponent<sounds> ().particle ();
