@@ -41,10 +41,11 @@ public class EffectTests
 		Play.Make ("broom", "indicator1");
 		new GameObject ("BedRoom_Scene").AddComponent<BedRoomScript> ();
 		GameObject trash = Play.Make ("Trash1");
+		trash.transform.localScale = new Vector3 (0.8f, 0.8f, 1f);
 		trash.AddComponent<BedRoomDrag> ();
 		trash.AddComponent<ScaleBtnEffect> ();
 		Play.Wait (0.25f);
-		Assert.True (trash.transform.localScale.x > 1.02f);
+		Assert.True (trash.transform.localScale.x > 0.82f);
 
 		Play.Press (trash);
 		Engine.Step (Play.Frame);
@@ -52,5 +53,27 @@ public class EffectTests
 		float held = trash.transform.localScale.x;
 		Play.Wait (0.5f);
 		Assert.Equal (held, trash.transform.localScale.x);
+
+		// let go and picked up again mid-pulse, and a second effect added while one runs, as a
+		// play-room toy's release does: the pulse stays between the resting scale and a tenth more
+		for (int i = 0; i < 5; i++)
+		{
+			Play.Release (trash);
+			Play.Wait (0.37f);
+			Play.Press (trash);
+			Engine.Step (Play.Frame);
+		}
+		Play.Release (trash);
+		Play.Wait (0.2f);
+		trash.AddComponent<ScaleBtnEffect> ();
+		float low = 1f, high = 0f;
+		for (int i = 0; i < 60; i++)
+		{
+			Engine.Step (Play.Frame);
+			low = Math.Min (low, trash.transform.localScale.x);
+			high = Math.Max (high, trash.transform.localScale.x);
+		}
+		Assert.InRange (low, 0.8f - 1e-4f, 0.81f);
+		Assert.InRange (high, 0.87f, 0.88f + 1e-4f);
 	}
 }
