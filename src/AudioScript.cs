@@ -39,7 +39,7 @@ public class AudioScript : MonoBehaviour
 	void Awake ()
 	{
 		bgSource = getAudioSource (bgClip,true,true,1f);  
-		buttonSoundSource = getAudioSource (buttonSoundClip,true,true,1f);
+		buttonSoundSource = getAudioSource (buttonSoundClip,false,true,1f);
 		// Unity clamps volume to 0..1, so 2f plays at full volume.
 		randomSource1 = getAudioSource (randomSound1,false,false,2f);
 		randomSource2 = getAudioSource (randomSound2,false,false,2f);

@@ -994,7 +994,7 @@ public class BedRoomDrag : MonoBehaviour {
 			GameObject.Find("indicator1").GetComponent<SpriteRenderer>().color=new Color(1f,1f,1f,0f);
 		}
 
-		if (transform.name=="Polish" || transform.name=="ShoeBrush" || transform.name=="shoes1" || transform.name=="shoes2")
+		if (transform.name=="Polish" || transform.name=="ShoeBrush" || transform.name=="shoes1" || transform.name=="shoes2" || transform.name=="sock1" || transform.name=="sock2")
 		{
 			transform.localPosition=myPosition;
 			gameObject.GetComponent<tk2dSprite>().SortingOrder=14;

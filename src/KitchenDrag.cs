@@ -591,15 +591,14 @@ public class KitchenDrag : MonoBehaviour {
 
 		if(transform.name=="sponge1")
 		{
-			// Three stains at 0.01 per frame. The first time the sponge is over any stain that is
-			// already at 0 or below, the whole step completes and every stain is hidden, whether
-			// or not the other two were scrubbed.
+			// Three stains at 0.01 per frame. Once all three are at 0 or below, the sponge over
+			// any of them completes the step and every stain is hidden.
 			for (int i = 1; i <= 3; i++) {
 				if (GameObject.Find ("stain" + i).GetComponent<SpriteRenderer>().bounds.Contains (gameObject.transform.position)) {
 					if (GameObject.Find ("stain" + i).GetComponent<SpriteRenderer> ().color.a > 0) {
 						GameObject.Find ("stain" + i).GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("stain" + i).GetComponent<SpriteRenderer> ().color.a-0.01f);
 						AudioScript.instance.playMusic (20);
-					} else {
+					} else if (GameObject.Find ("stain1").GetComponent<SpriteRenderer> ().color.a <= 0 && GameObject.Find ("stain2").GetComponent<SpriteRenderer> ().color.a <= 0 && GameObject.Find ("stain3").GetComponent<SpriteRenderer> ().color.a <= 0) {
 						Destroy (gameObject.GetComponent<KitchenDrag> ());
 						GameObject.Find ("indicator1").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 						GameObject.Find ("bubbles1").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
@@ -1021,8 +1020,8 @@ public class KitchenDrag : MonoBehaviour {
 		{
 			// The spray acts only while it is inside caninet4's bounds and also over a bug. Each
 			// bug loses 0.08 per frame, so 13 frames take it from 1 to below 0 (1 / 0.08 = 12.5).
-			// The first time the spray is over a bug that is already clear, all bugs are hidden
-			// and the step ends.
+			// Once all four bugs are clear, the spray over any of them hides them all and the
+			// step ends.
 			if (GameObject.Find ("caninet4").GetComponent<SpriteRenderer>().bounds.Contains (gameObject.transform.position)) {
 				for (int i = 1; i <= 4; i++) {
 					if (GameObject.Find ("bug" + i).GetComponent<SpriteRenderer>().bounds.Contains (gameObject.transform.position)) {
@@ -1031,7 +1030,7 @@ public class KitchenDrag : MonoBehaviour {
 						if (GameObject.Find ("bug" + i).GetComponent<SpriteRenderer> ().color.a > 0) {
 							GameObject.Find ("bug" + i).GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, GameObject.Find ("bug" + i).GetComponent<SpriteRenderer> ().color.a-0.08f);
 
-						} else {
+						} else if (GameObject.Find ("bug1").GetComponent<SpriteRenderer> ().color.a <= 0 && GameObject.Find ("bug2").GetComponent<SpriteRenderer> ().color.a <= 0 && GameObject.Find ("bug3").GetComponent<SpriteRenderer> ().color.a <= 0 && GameObject.Find ("bug4").GetComponent<SpriteRenderer> ().color.a <= 0) {
 							iTween.MoveTo (GameObject.Find ("Spray"), iTween.Hash ("x", 6.53f, "y", -1.57f, "time", 1f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", this.gameObject));
 							GameObject.Find ("Kitchen_Scene").GetComponent<KitchenScene> ().Invoke ("addDragToRubbingcloth", 2f);
 							iTween.MoveTo (GameObject.Find ("RubbingCloth"), iTween.Hash ("x", 0.88f, "y", -2.44f, "time", 0.5f, "delay", 0.5f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", this.gameObject));

@@ -87,8 +87,8 @@ public class PlayRoomDrag : MonoBehaviour
 		 offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)); 
 		 // Subscribers are notified before this object's own press handling runs.
 		 if (ActionDownEvent != null) {	 	ActionDownEvent();		} 		 
-		// Toys 1, 2 and 55 only show the arrow, raise the sorting order and play the pick-up
-		// sound. They keep their ScaleBtnEffect and iTween, unlike the other items.
+		// Toys 1, 2 and 55 show the arrow, raise the sorting order and play the pick-up sound,
+		// and drop their ScaleBtnEffect and iTween like the other items.
 		if (transform.name == ("toy1") || transform.name == ("toy2") || transform.name == ("toy55"))
         {
             GameObject.Find("PlayRoom").GetComponent<PlayRoomScript>().downArrow1(2.2f, 0.07f);
@@ -96,6 +96,8 @@ public class PlayRoomDrag : MonoBehaviour
             // at 15.
             gameObject.GetComponent<tk2dSprite>().SortingOrder = 30;
             AudioScript.instance.playMusic(11);
+            Destroy(gameObject.GetComponent<ScaleBtnEffect>());
+            iTween.Stop(gameObject);
         }
         if (transform.name == ("Trash1") || transform.name == ("Trash2") || transform.name == ("Trash3") || transform.name == ("Trash4"))
         {
@@ -970,8 +972,7 @@ public class PlayRoomDrag : MonoBehaviour
         Cursor.visible = true;
         if (ActionUpEvent != null) { ActionUpEvent(); }
 		
-		// Toys 1, 2 and 55 kept their ScaleBtnEffect on press, yet another one is added here on
-		// each release.
+		// Toys 1, 2 and 55 get back the ScaleBtnEffect that their press removed.
 		if (transform.name == ("toy1") || transform.name == ("toy2") || transform.name == ("toy55"))
         {
             transform.localPosition = myPosition;

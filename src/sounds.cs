@@ -198,7 +198,7 @@ public class sounds : MonoBehaviour {
 	void OnTriggerExit(Collider other)
 	{
 		// spider 1 sound
-		if ((this.gameObject.name =="spiderWeb1" || this.gameObject.name =="spiderWeb0") &&  other.gameObject.name == "broom" )
+		if ((this.gameObject.name =="spiderWeb1" || this.gameObject.name =="spiderWeb0" || this.gameObject.name =="spiderWeb2" || this.gameObject.name =="spiderWeb4") &&  other.gameObject.name == "broom" )
 		{
 			// sound cue of spider web 1 
 			print("spiderweb0 Sound");

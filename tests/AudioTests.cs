@@ -24,6 +24,12 @@ public class AudioTests
 		audio.playMusic (-19);
 		Assert.False (brush.isPlaying);
 
+		AudioSource button = System.Array.Find (sources, s => s.clip == audio.buttonSoundClip);
+		audio.playMusic (1);
+		Assert.True (button.isPlaying);
+		Play.Wait (0.6f);
+		Assert.False (button.isPlaying);
+
 		audio.playMusic (7);
 		Assert.Equal (new[] { music }, System.Array.FindAll (sources, s => s.isPlaying));
 	}

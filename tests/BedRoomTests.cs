@@ -105,7 +105,13 @@ public class BedRoomTests
 		Play.Wait (2.1f);
 		Play.Sweep<BedRoomDrag> (cloth, "MudStain7");
 
-		// shoes and socks into the lower right closet, sock2 to its slot sock22
+		// a sock let go elsewhere goes home and pulses again; then shoes and socks into the lower
+		// right closet, sock2 to its slot sock22
+		Vector3 home = Find ("sock1").transform.localPosition;
+		Play.Drop (Find ("sock1"), new Vector3 (0f, 0f, 0f));
+		Play.Wait (0.1f);
+		Assert.Equal (home, Find ("sock1").transform.localPosition);
+		Assert.NotNull (Find ("sock1").GetComponent<ScaleBtnEffect> ());
 		foreach (string item in new[] { "Polish", "ShoeBrush", "shoes1", "shoes2", "sock1", "sock2" })
 			Play.Drop (Find (item), Find ("close door right side Lower").transform.position);
 		Play.Wait (2.1f);

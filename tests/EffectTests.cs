@@ -54,8 +54,8 @@ public class EffectTests
 		Play.Wait (0.5f);
 		Assert.Equal (held, trash.transform.localScale.x);
 
-		// let go and picked up again mid-pulse, and a second effect added while one runs, as a
-		// play-room toy's release does: the pulse stays between the resting scale and a tenth more
+		// let go and picked up again mid-pulse, and a second effect added while one runs: the
+		// pulse stays between the resting scale and a tenth more
 		for (int i = 0; i < 5; i++)
 		{
 			Play.Release (trash);

@@ -39,7 +39,9 @@ public class KitchenTests
 		for (int i = 0; i < buttons.GetLength (0); i++)
 			Play.Button (buttons[i, 0], scene, buttons[i, 1]).GetComponent<tk2dButton> ().enabled = buttons[i, 0] == "next-btn-button";
 		Find ("cabinet1").transform.position = new Vector3 (-2.99f, 1.42f, 0f);
-		Find ("bug1").transform.position = Find ("caninet4").transform.position;
+		Find ("caninet4").GetComponent<SpriteRenderer> ().size = new Vector2 (4f, 1f);
+		for (int i = 1; i <= 4; i++)
+			Find ("bug" + i).transform.position = Find ("caninet4").transform.position + new Vector3 ((i - 2.5f) * 1.1f, 0f, 0f);
 		scene.AddComponent<KitchenScene> ();
 		GameObject broom = Find ("broom"), cloth = Find ("RubbingCloth");
 		Camera camera = Camera.main;
@@ -76,7 +78,11 @@ public class KitchenTests
 		Assert.False (Find ("soapButton1").GetComponent<tk2dButton> ().enabled);
 		Play.Drop (Find ("soap1"), Find ("sponge1").transform.position);
 		Play.Wait (4.1f);
-		Play.Sweep<KitchenDrag> (Find ("sponge1"), "stain1");
+		// a cleared stain leaves the step open while the others remain
+		Play.Press (Find ("sponge1"));
+		Play.Rub (Find ("sponge1"), Find ("stain1"));
+		Play.Release (Find ("sponge1"));
+		Play.Sweep<KitchenDrag> (Find ("sponge1"), "stain2", "stain3");
 		Play.Wait (2.1f);
 		Play.Sweep<KitchenDrag> (Find ("welder"), "stove1", "stove2", "stove3", "stove4");
 
@@ -135,7 +141,10 @@ public class KitchenTests
 		Assert.Equal (3.2f, camera.orthographicSize, 3);
 		Play.Click (Find ("caninet4"));
 		Play.Wait (1.1f);
-		Play.Sweep<KitchenDrag> (Find ("Spray"), "bug1");
+		Play.Press (Find ("Spray"));
+		Play.Rub (Find ("Spray"), Find ("bug1"));
+		Play.Release (Find ("Spray"));
+		Play.Sweep<KitchenDrag> (Find ("Spray"), "bug2", "bug3", "bug4");
 		Play.Wait (2.1f);
 		Play.Sweep<KitchenDrag> (cloth, "MudStain9");
 		for (int i = 1; i <= 4; i++)

@@ -83,6 +83,7 @@ static class Play
 		obj.SetActive (false);
 		AudioScript audio = obj.AddComponent<AudioScript> ();
 		audio.bgClip = new AudioClip { length = 60f };
+		audio.buttonSoundClip = new AudioClip { length = 0.5f };
 		audio.brushSound = new AudioClip { length = 1f };
 		audio.clothSound = new AudioClip { length = 1f };
 		obj.SetActive (true);

@@ -45,7 +45,14 @@ public class PlayRoomTests
 		Engine.Step (Play.Frame);
 		Assert.Contains ("TsAdsManager.ShowChartboost", log.ToString ());
 
-		// the three toys in the toy box bring the broom; the webs free the trash
+		// a held toy stops pulsing; the three toys in the toy box bring the broom; the webs free
+		// the trash
+		toys[0].AddComponent<ScaleBtnEffect> ();
+		Engine.Step (Play.Frame);
+		Play.Press (toys[0]);
+		Engine.Step (Play.Frame);
+		Assert.Null (toys[0].GetComponent<ScaleBtnEffect> ());
+		Play.Release (toys[0]);
 		foreach (GameObject toy in toys)
 			Play.Throw (toy, box);
 		Assert.Equal (4, box.transform.childCount);
