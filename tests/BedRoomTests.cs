@@ -109,7 +109,6 @@ public class BedRoomTests
 		// right closet, sock2 to its slot sock22
 		Vector3 home = Find ("sock1").transform.localPosition;
 		Play.Drop (Find ("sock1"), new Vector3 (0f, 0f, 0f));
-		Play.Wait (0.1f);
 		Assert.Equal (home, Find ("sock1").transform.localPosition);
 		Assert.NotNull (Find ("sock1").GetComponent<ScaleBtnEffect> ());
 		foreach (string item in new[] { "Polish", "ShoeBrush", "shoes1", "shoes2", "sock1", "sock2" })
