@@ -9,7 +9,7 @@ public class AudioScript : MonoBehaviour
 	public  AudioClip bgClip,buttonSoundClip,randomSound1,randomSound2,randomSound3,randomSound4,randomSound5,randomSound6,randomSound7,randomSound8,randomSound9,
 	touchDownSound,brushSound,clothSound,trashSound,sparySound,sparkSound;
 	private AudioSource 	bgSource,				buttonSoundSource,	  randomSource1,randomSource2,randomSource3,randomSource4,randomSource5,randomSource6,randomSource7,randomSource8,randomSource9;
-	private AudioSource 	touchDownSource,		brushSource,		Clothsource,trashSoruce,sparySource,sparkSource;
+	private AudioSource 	touchDownSource,		brushSource,		clothSource,trashSource,spraySource,sparkSource;
 	public string name="below are list of sounds game sounds";
 	public static AudioScript instance;
 	void Start ()
@@ -54,22 +54,22 @@ public class AudioScript : MonoBehaviour
 		// Brush, cloth and spray loop until their negative code stops them; trash and spark play
 		// once.
 		brushSource	= getAudioSource (brushSound,true,false,2f);
-		Clothsource 	= getAudioSource (clothSound,true,false,2f);
-		sparySource 	= getAudioSource (sparySound,true,false,2f);
-		trashSoruce		= getAudioSource (trashSound,false,false,2f);
+		clothSource 	= getAudioSource (clothSound,true,false,2f);
+		spraySource 	= getAudioSource (sparySound,true,false,2f);
+		trashSource		= getAudioSource (trashSound,false,false,2f);
 		sparkSource		= getAudioSource (sparkSound,false,false,2f);
 	}
 	/// <summary>
 	/// Codes: 1 button sound, 200 a random cheer, 11/-11 touch-down, 19..23 start and -19..-23 stop
 	/// a tool sound. Unknown codes do nothing.
 	/// </summary>
-	public void playMusic(int animation)
+	public void playMusic(int code)
 	{
-		if(animation==1) 
+		if(code==1) 
 		{
 			buttonSoundSource.Play(); 
 		}
-		else if(animation==200)
+		else if(code==200)
 		{
 
 			// The int overload excludes the upper bound, so r is 2..10, one value per cheer
@@ -141,17 +141,17 @@ public class AudioScript : MonoBehaviour
 				}
 			}
 		}
-		else if(animation==11)
+		else if(code==11)
 		{
 			touchDownSource.Play(); 
 		}
 		
-		else if (animation == -11) 
+		else if (code == -11) 
 		{
 			touchDownSource.Stop(); 
 		}
 		
-		else if(animation==19)
+		else if(code==19)
 		{
 			// Tool codes arrive repeatedly while dragging; the isPlaying check keeps the loop from
 			// restarting each time.
@@ -161,55 +161,55 @@ public class AudioScript : MonoBehaviour
 				print ("play 19");
 			}
 		}
-		else if (animation == -19) 
+		else if (code == -19) 
 		{
 			brushSource.Stop(); 
 			print ("Stop 19");
 		}
 		
-		else if(animation==20)
+		else if(code==20)
 		{
-			if(!Clothsource.isPlaying)
+			if(!clothSource.isPlaying)
 			{
-				Clothsource.Play();
+				clothSource.Play();
 				print ("play 20");
 			}
 		}
-		else if (animation == -20) 
+		else if (code == -20) 
 		{
-			Clothsource.Stop(); 
+			clothSource.Stop(); 
 			print ("Stop 20");
 		}
 		
-		else if(animation==21)
+		else if(code==21)
 		{
-			if(!sparySource.isPlaying)
+			if(!spraySource.isPlaying)
 			{
-				sparySource.Play();
+				spraySource.Play();
 				print ("play 21");
 			}
 		}
-		else if (animation == -21) 
+		else if (code == -21) 
 		{
-			sparySource.Stop(); 
+			spraySource.Stop(); 
 			print ("stop 21");
 		}
 		
-		else if(animation==22)
+		else if(code==22)
 		{
-			if(!trashSoruce.isPlaying)
+			if(!trashSource.isPlaying)
 			{
-				trashSoruce.Play();
+				trashSource.Play();
 				print ("play 22");
 			}
 		}
-		else if (animation == -22) 
+		else if (code == -22) 
 		{
-			trashSoruce.Stop(); 
+			trashSource.Stop(); 
 			print ("stop 21");
 		}
 		
-		else if(animation==23)
+		else if(code==23)
 		{
 			if(!sparkSource.isPlaying)
 			{
@@ -218,7 +218,7 @@ public class AudioScript : MonoBehaviour
 			}
 		}
 		
-		else if (animation == -23) 
+		else if (code == -23) 
 		{
 			sparkSource.Stop(); 
 			print ("stop 23");
