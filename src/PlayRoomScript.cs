@@ -4,9 +4,9 @@ public class PlayRoomScript : MonoBehaviour
 {
 	public static int cellCounter = 0;
 	public static int objCounter  = 0;
-	bool bool1;
-	bool bool2;
-	bool bool3;
+	bool miniGame1Done;
+	bool miniGame3Done;
+	bool miniGame2Done;
 
 	void Start ()
 	{
@@ -319,22 +319,22 @@ public class PlayRoomScript : MonoBehaviour
 
 	void Update ()
 	{
-		// Four batteries fitted in the first mini-game give 4; bool1 keeps this branch from
-		// running again on later frames while the count stays at 4.
-		if (cellCounter == 4 && bool1 == false) {
+		// Four batteries fitted in the first mini-game give 4; miniGame1Done keeps this branch
+		// from running again on later frames while the count stays at 4.
+		if (cellCounter == 4 && miniGame1Done == false) {
 			iTween.ScaleTo (GameObject.Find ("MINIGameBG1"), iTween.Hash ("x", 0f, "y", 0f, "time", 1f, 
 					"islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", gameObject));
 			GameObject.Find ("PlayRoom").GetComponent<PlayRoomScript> ().downArrow1 (0.99f, -1.66f);		
 			GameObject.Find ("toy5").GetComponent<tk2dButton> ().enabled = true;
-			bool1 = true;
+			miniGame1Done = true;
 			for (int i = 1; i <= 4; i++) {
 				iTween.ScaleTo (GameObject.Find ("cell" + i + 1), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, 
 						"islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", gameObject));
 			}	
 		}
 		// The third mini-game is reached second, so its four batteries take the count from 4 to 8;
-		// bool2 guards against repeating.
-		if (cellCounter == 8 && bool2 == false) {
+		// miniGame3Done guards against repeating.
+		if (cellCounter == 8 && miniGame3Done == false) {
 			iTween.ScaleTo (GameObject.Find ("MINIGameBG3"), iTween.Hash ("x", 0f, "y", 0f, "time", 1f, 
 					"islocal", true, "delay", 0.3f, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", gameObject));
 			print ("dfdfdfdff");
@@ -343,7 +343,7 @@ public class PlayRoomScript : MonoBehaviour
 				iTween.ScaleTo (GameObject.Find ("cell" + i + 3), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, 
 						"delay", 0.3f, "islocal", true, "easetype", iTween.EaseType.spring, "oncomplete", "", "oncompleteTarget", gameObject));
 			}
-			bool2 = true;
+			miniGame3Done = true;
 			GameObject.Find ("PlayRoom").GetComponent<PlayRoomScript> ().downArrow1 (2.89f, -0.76f);				
 
 		}
